@@ -17,12 +17,12 @@ namespace ConsoleApplication1
             {
                 string fileName = args[0];
 
-                var searcher = ShellFile.FromFilePath(fileName);
+                var shellFile = ShellFile.FromFilePath(fileName);
 
                 double ns;
                 // Duration is in 100-nanosecond units. A file without it gives an empty string, so
                 // the parse fails and ns stays 0.
-                double.TryParse(searcher.Properties.System.Media.Duration.Value.ToString(), out ns);
+                double.TryParse(shellFile.Properties.System.Media.Duration.Value.ToString(), out ns);
                 Console.WriteLine("NanaoSeconds: {0}", ns);
                 // Zero covers both a missing and an unreadable duration, so neither prints a
                 // length.

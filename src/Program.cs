@@ -30,8 +30,8 @@ namespace ConsoleApplication1
                 {
                     // Dividing milliseconds by 1000 gives seconds, e.g. 50,000,000 units → 5,000
                     // ms → 5.
-                    var Ms = Convert100NanosecondsToMilliseconds(ns) / 1000;
-                    Console.WriteLine(Ms.ToString());
+                    var seconds = Convert100NanosecondsToMilliseconds(ns) / 1000;
+                    Console.WriteLine(seconds.ToString());
                 }
             }
             

@@ -9,7 +9,7 @@ namespace ConsoleApplication1
     {
         static void Main(string[] args)
         {
-            if (!(args.Length >= 1))
+            if (args.Length < 1)
             {
                 Console.WriteLine("Usage: ConsoleApplication1.exe [Filename to test]");
             }
